@@ -27,7 +27,7 @@ namespace ReflectionBinding
         MethodInfo methodInfo2 = (MethodInfo) ResolveMethodByToken(ManifestModule, GetMetadataToken(fieldInfo) + 100663296);
         // CreateDelegate requires type to be a delegate type and methodInfo2 to match its
         // signature. Each field therefore receives a delegate of its own declaring type.
-        SetFieldValue(fieldInfo, null, (MulticastDelegate) CreateDelegateFromMethod(type, methodInfo2));
+        SetFieldValue(fieldInfo, null, CreateDelegateFromMethod(type, methodInfo2));
       }
     }
 

@@ -35,13 +35,13 @@ namespace StartupLauncher
         Form1 mainForm = new Form1();
         // This entry is written after the form is constructed, so a failing Form1 constructor
         // skips it and goes straight to the catch below.
-        LogFile.WriteLog((string) wSmdwBoNOVp6Yrp3Ui.ResourceStrings.cUg0jN8RR(94));
-        Application.Run((Form) mainForm);
+        LogFile.WriteLog(wSmdwBoNOVp6Yrp3Ui.ResourceStrings.cUg0jN8RR(94));
+        Application.Run(mainForm);
       }
       catch (Exception ex)
       {
         // Startup failures are logged and nothing is rethrown, so Main then returns normally.
-        LogFile.WriteLog((string) wSmdwBoNOVp6Yrp3Ui.ResourceStrings.cUg0jN8RR(156), ex);
+        LogFile.WriteLog(wSmdwBoNOVp6Yrp3Ui.ResourceStrings.cUg0jN8RR(156), ex);
       }
     }
 
@@ -58,8 +58,7 @@ namespace StartupLauncher
         currentName = (string) ApplicationStarter.SubstringOf(currentName, 0, ApplicationStarter.GetLength(currentName) - 4);
       if (ApplicationStarter.EndsWithText(currentName, ApplicationStarter.LoadString(198)))
         currentName = (string) ApplicationStarter.SubstringOf(currentName, 0, ApplicationStarter.GetLength(currentName) - 7);
-      Process[] processesByName = (Process[]) ApplicationStarter.GetAllProcesses();
-      foreach (Process process1 in processesByName)
+      foreach (Process process1 in (Process[]) ApplicationStarter.GetAllProcesses())
       {
         if (ApplicationStarter.GetStartInfo(process1) != null)
         {
@@ -105,7 +104,7 @@ namespace StartupLauncher
         internal static object GetProcessName(object o) => ((Process) o).ProcessName;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToLowerString(object o) => (object) ((string) o).ToLower();
+        internal static object ToLowerString(object o) => ((string) o).ToLower();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LoadString(int o) => wSmdwBoNOVp6Yrp3Ui.ResourceStrings.cUg0jN8RR(o);
@@ -117,13 +116,13 @@ namespace StartupLauncher
         internal static int GetLength(object o) => ((string) o).Length;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object SubstringOf(object o, int z, int aa) => (object) ((string) o).Substring(z, aa);
+        internal static object SubstringOf(object o, int z, int aa) => ((string) o).Substring(z, aa);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetAllProcesses() => (object) Process.GetProcesses();
+        internal static object GetAllProcesses() => Process.GetProcesses();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStartInfo(object o) => (object) ((Process) o).StartInfo;
+        internal static object GetStartInfo(object o) => ((Process) o).StartInfo;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AreStringsEqual(object o, object z) => ((string) o) == ((string) z);
