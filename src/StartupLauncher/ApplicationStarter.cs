@@ -58,24 +58,24 @@ namespace StartupLauncher
         currentName = (string) ApplicationStarter.SubstringOf(currentName, 0, ApplicationStarter.GetLength(currentName) - 4);
       if (ApplicationStarter.EndsWithText(currentName, ApplicationStarter.LoadString(198)))
         currentName = (string) ApplicationStarter.SubstringOf(currentName, 0, ApplicationStarter.GetLength(currentName) - 7);
-      foreach (Process process1 in (Process[]) ApplicationStarter.GetAllProcesses())
+      foreach (Process process in (Process[]) ApplicationStarter.GetAllProcesses())
       {
-        if (ApplicationStarter.GetStartInfo(process1) != null)
+        if (ApplicationStarter.GetStartInfo(process) != null)
         {
-          string a = (string) ApplicationStarter.ToLowerString(ApplicationStarter.GetProcessName(process1));
-          if (ApplicationStarter.EndsWithText(a, ApplicationStarter.LoadString(186)))
-            a = (string) ApplicationStarter.SubstringOf(a, 0, ApplicationStarter.GetLength(a) - 4);
-          if (ApplicationStarter.EndsWithText(a, ApplicationStarter.LoadString(198)))
-            a = (string) ApplicationStarter.SubstringOf(a, 0, ApplicationStarter.GetLength(a) - 7);
+          string processName = (string) ApplicationStarter.ToLowerString(ApplicationStarter.GetProcessName(process));
+          if (ApplicationStarter.EndsWithText(processName, ApplicationStarter.LoadString(186)))
+            processName = (string) ApplicationStarter.SubstringOf(processName, 0, ApplicationStarter.GetLength(processName) - 4);
+          if (ApplicationStarter.EndsWithText(processName, ApplicationStarter.LoadString(198)))
+            processName = (string) ApplicationStarter.SubstringOf(processName, 0, ApplicationStarter.GetLength(processName) - 7);
           // The Id check keeps the current process out of the kill, since the name check alone
           // would match it.
-          if (ApplicationStarter.AreStringsEqual(a, currentName) && ApplicationStarter.GetProcessId(process1) != ApplicationStarter.GetProcessId(currentProcess))
+          if (ApplicationStarter.AreStringsEqual(processName, currentName) && ApplicationStarter.GetProcessId(process) != ApplicationStarter.GetProcessId(currentProcess))
           {
             try
             {
               // Kill can fail, for instance when the process has already exited or access is
               // denied. The failure is ignored so the remaining processes are still checked.
-              ApplicationStarter.KillProcess(process1);
+              ApplicationStarter.KillProcess(process);
             }
             catch
             {
@@ -84,7 +84,7 @@ namespace StartupLauncher
         }
         // Every enumerated process is disposed, whether it matched or not. The current process
         // passed in is not disposed here.
-        ApplicationStarter.DisposeComponent(process1);
+        ApplicationStarter.DisposeComponent(process);
       }
     }
 
